@@ -41,12 +41,12 @@ namespace QualaTo.xSyncClassroom.Host.ClassSelect {
 			Pioneer.xSyncManager.Language manager = new Pioneer.xSyncManager.Language();
 			manager.InitializeDirectory(languageFolder, false, true);
 
-			LanguageModel models = manager.GetDefualt();
-			models.InitializeDictionary();
-			LanguageHelper.ChangeLanguage(models.TempFileName);
+			LanguageModel model = manager.GetDefualt();
+			model.InitializeDictionary();
+			LanguageHelper.ChangeLanguage(model.TempFileName);
 
 			// 各言語リソースをマージ
-			foreach (var langs in models.Resources)
+			foreach (var langs in model.Resources)
 			{
 				foreach (var lang in langs.Resource)
 				{
